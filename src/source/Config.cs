@@ -1,0 +1,71 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+
+namespace Livetube_Notifier_for_Windows.Source
+{
+    public class ConfigManager
+    {
+        public class Data
+        {
+            public int Inform = 1;
+            public int PlaySound = 1;
+            public int ToTaskTray = 1;
+            public int MostTop = 0;
+            public int GetDataFrom = 0;
+            public int IsGetNewer = 1;
+            public int Mode = 0;
+        }
+
+        private String listpath = Environment.CurrentDirectory + "\\config.xml";
+        private Data data = new Data();
+
+        public ConfigManager()
+        {
+            if (!File.Exists(this.listpath))
+            {
+                FileStream fs = File.Create(this.listpath);
+                fs.Close();
+                string textdata =
+@"<?xml version=""1.0"" ?>
+<Configs>
+	<Inform>1</Inform>
+	<PlaySound>1</PlaySound>
+	<ToTaskTray>1</ToTaskTray>
+	<MostTop>0</MostTop>
+	<GetDataFrom>0</GetDataFrom>
+	<IsGetNewer>1</IsGetNewer>
+	<Mode>0</Mode>
+</Configs>";
+
+                StreamWriter sw4 = new StreamWriter(listpath, false);
+                sw4.Write(textdata);
+                sw4.Close();
+            }
+
+
+            StreamReader sw = new StreamReader(this.listpath);
+            String list = sw.ReadToEnd();
+            sw.Close();
+        }
+
+        ~ConfigManager()
+        {
+            if (!File.Exists(this.listpath)) { return; }
+            StreamWriter sw5 = new StreamWriter(this.listpath, false);
+            String textdata = @"<?xml version=""1.0"" ?>
+<Configs>
+	<Inform>" + this.data.Inform + @"</Inform>
+	<PlaySound>" + this.data.PlaySound + @"</PlaySound>
+	<ToTaskTray>" + this.data.ToTaskTray + @"</ToTaskTray>
+	<MostTop>" + this.data.MostTop + @"</MostTop>
+	<GetDataFrom>" + this.data.GetDataFrom + @"</GetDataFrom>
+	<IsGetNewer>" + this.data.IsGetNewer + @"</IsGetNewer>
+	<Mode>" + this.data.Mode + @"</Mode>
+</Configs>";
+
+            sw5.Write(textdata);
+            sw5.Close();
+        }
+    }
+}
