@@ -42,6 +42,17 @@ namespace Livetube_Notifier_for_Windows
                 var alarm = "";
                 var alarmnum = 0;
 
+                //認証したユーザーをドロップダウンに表示する
+                for (var ii = 0; ii < (authormgr.list.Length); ii++)
+                {
+                    //空白と登録済みはcontinue
+                    if (authormgr.list[ii] == "" || AuthorListBox.Items.Contains(authormgr.list[ii]))
+                    {
+                        continue;
+                    }
+                    AuthorListBox.Items.Add(authormgr.list[ii]);
+                }
+
                 for (var i = 0; i < MirrorObj.count; i++)
                 {
                     var subitem = new[]
@@ -79,17 +90,6 @@ namespace Livetube_Notifier_for_Windows
                         soundlist.Add(MirrorObj.RssData[i].Author);
                         break;
                     }
-                    //認証したユーザーをドロップダウンに表示する
-                    for (var ii = 0; ii < (authormgr.list.Length); ii++)
-                    {
-                        //空白と登録済みはcontinue
-                        if (authormgr.list[ii] == "" || AuthorListBox.Items.Contains(authormgr.list[ii]))
-                        {
-                            continue;
-                        }
-                        AuthorListBox.Items.Add(authormgr.list[ii]);
-                    }
-
                     //リストビューに書き込む
                     MainGrid.Items.Add(item1);
                 }
@@ -469,10 +469,10 @@ namespace Livetube_Notifier_for_Windows
             if (Forms.AddWindow.AddInstance.TextBoxText != "")
             {
                 authormgr.Add(Forms.AddWindow.AddInstance.TextBoxText);
+                AuthorListBox.Items.Add(Forms.AddWindow.AddInstance.TextBoxText);
             }
             Forms.AddWindow.AddInstance.Dispose();//閉じたらフォームを閉じる
             add.Dispose();
-            AuthorListBox.Items.Add(Forms.AddWindow.AddInstance.TextBoxText);
         }
 
         private void 削除ToolStripMenuItem_Click(object sender, EventArgs e)

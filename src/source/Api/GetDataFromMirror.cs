@@ -105,7 +105,7 @@ namespace Livetube_Notifier_for_Windows.Source.Api
                 string hostname = "www.jalsalin.info";
                 string path = "/rss.pl";
                 string requestText = "GET " + path + " HTTP/1.1\r\nHost: " + hostname + "\r\nConnection: Close\r\n\r\n";
-                Encoding encoding = Encoding.GetEncoding("shift_jis");
+                Encoding encoding = Encoding.GetEncoding("utf-8");
                 byte[] sendBytes = encoding.GetBytes(requestText);
                 IPAddress ipAddress = Dns.Resolve(hostname).AddressList[0];
                 IPEndPoint ep = new IPEndPoint(ipAddress, 80);
