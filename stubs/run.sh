@@ -12,6 +12,8 @@ trap 'kill $server' EXIT
 export windir="$PWD/stubs/bin/win"
 mkdir -p stubs/bin
 cp stubs/notify.wav "$windir"'\Media\Windows Notify.wav'
+# サウンドデバイスが無いと再生が終わらずスレッドが回り続けるので、ALSA の出力を null デバイスにする
+export ALSA_CONFIG_PATH="$PWD/stubs/asound.conf"
 # config.xml と author.txt は Mono では親フォルダーに "net48\config.xml" のような名前で置かれる
 cd src/bin/Debug/net48
 mono LivetubeNotifier.exe

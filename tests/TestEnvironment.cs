@@ -26,6 +26,7 @@ namespace Livetube_Notifier_for_Windows.Tests
             var windir = Path.Combine(Root, "win");
             Environment.SetEnvironmentVariable("windir", windir);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "notify.wav"), windir + @"\Media\Windows Notify.wav");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "asound.conf"));
             Serve();
             // フォームごとの取得タイマーと通知音がプールのスレッドを使うので、足りなくて待たないように
             ThreadPool.SetMinThreads(32, 32);
