@@ -463,6 +463,7 @@ namespace Livetube_Notifier_for_Windows
             // standardToolStripMenuItem
             // 
             standardToolStripMenuItem.Checked = true;
+            standardToolStripMenuItem.CheckOnClick = true;
             standardToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             standardToolStripMenuItem.Name = "standardToolStripMenuItem";
             standardToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
@@ -471,6 +472,7 @@ namespace Livetube_Notifier_for_Windows
             // 
             // 通常2ToolStripMenuItem
             // 
+            通常2ToolStripMenuItem.CheckOnClick = true;
             通常2ToolStripMenuItem.Name = "通常2ToolStripMenuItem";
             通常2ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             通常2ToolStripMenuItem.Text = "通常(2)";
@@ -478,6 +480,7 @@ namespace Livetube_Notifier_for_Windows
             // 
             // socketToolStripMenuItem
             // 
+            socketToolStripMenuItem.CheckOnClick = true;
             socketToolStripMenuItem.Name = "socketToolStripMenuItem";
             socketToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             socketToolStripMenuItem.Text = "Socket";

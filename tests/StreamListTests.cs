@@ -54,6 +54,20 @@ namespace Livetube_Notifier_for_Windows.Tests
         }
 
         [Fact]
+        public void ChosenModeIsTheOnlyCheckedModeItem()
+        {
+            using (var form = Env.NewForm())
+            {
+                var modes = new[] { "socketToolStripMenuItem", "通常2ToolStripMenuItem", "standardToolStripMenuItem" };
+                foreach (var mode in modes)
+                {
+                    Env.Click(form, mode);
+                    Assert.Equal(new[] { mode }, modes.Where(m => Env.Field<ToolStripMenuItem>(form, m).Checked).ToArray());
+                }
+            }
+        }
+
+        [Fact]
         public void AutoSelectPicksAmongTheSixServers()
         {
             using (var form = Env.NewForm())
