@@ -71,7 +71,7 @@ namespace Livetube_Notifier_for_Windows
                     {
                         //数値型変換失敗
                         MessageBox.Show(@"データの取得に失敗したようです", @"例外発生");
-                        return;
+                        break;
                     }
                     //認証したユーザーだけ色を変更する
                     for (var ii = 0; ii < authormgr.list.Length - 1; ii++)
@@ -210,7 +210,8 @@ namespace Livetube_Notifier_for_Windows
                         MirrorObj.RssData[i].Visitor, MirrorObj.RssData[i].Listener,
                         MirrorObj.RssData[i].Comment, MirrorObj.RssData[i].Tags
                     };
-                    sumlistener += Int32.Parse(MirrorObj.RssData[i].Listener);
+                    //リスナー数の無い配信は0人として数える
+                    sumlistener += Int32.TryParse(MirrorObj.RssData[i].Listener, out var listener) ? listener : 0;
                     var item1 = new ListViewItem(subitem);
                     for (var ii = 0; ii < authormgr.list.Length - 1; ii++)
                     {
@@ -342,7 +343,8 @@ namespace Livetube_Notifier_for_Windows
                         MirrorObj.RssData[i].Visitor, MirrorObj.RssData[i].Listener,
                         MirrorObj.RssData[i].Comment, MirrorObj.RssData[i].Tags
                     };
-                    sumlistener += Int32.Parse(MirrorObj.RssData[i].Listener);
+                    //リスナー数の無い配信は0人として数える
+                    sumlistener += Int32.TryParse(MirrorObj.RssData[i].Listener, out var listener) ? listener : 0;
                     var item1 = new ListViewItem(subitem);
                     for (var ii = 0; ii < authormgr.list.Length - 1; ii++)
                     {

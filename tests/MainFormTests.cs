@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using Livetube_Notifier_for_Windows.Source;
 using Xunit;
 
 namespace Livetube_Notifier_for_Windows.Tests
@@ -96,6 +98,19 @@ namespace Livetube_Notifier_for_Windows.Tests
             {
                 Assert.Contains(setting, config);
             }
+
+            // 利用者が変えた値は、次の起動と終了 (ConfigManager の後始末) の後も残る。
+            // MainForm は Mono では破棄後も回収されないので、設定ファイルオブジェクトだけを別スレッドで作って手放す
+            var changed = config.Replace("<Inform>1</Inform>", "<Inform>0</Inform>").Replace("<Mode>0</Mode>", "<Mode>3</Mode>");
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            File.WriteAllText(Env.FileOf("config.xml"), changed);
+            var start = new Thread(() => new ConfigManager());
+            start.Start();
+            start.Join();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(changed, File.ReadAllText(Env.FileOf("config.xml")));
         }
     }
 }

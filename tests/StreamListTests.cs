@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Livetube_Notifier_for_Windows.Source.Api;
 using Xunit;
 
 namespace Livetube_Notifier_for_Windows.Tests
@@ -12,6 +14,26 @@ namespace Livetube_Notifier_for_Windows.Tests
         const string Bob = "bob\tmusic live\t3\t9\t21\t音楽";
 
         static string Label(MainForm form, string name) => Env.Field<ToolStripStatusLabel>(form, name).Text;
+        static readonly string[] Modes = { "standardToolStripMenuItem", "通常2ToolStripMenuItem", "socketToolStripMenuItem" };
+
+        static bool IsErrorBox(Form f) => f.Text == "例外発生";
+
+        // 取得を失敗させ、その例外ダイアログが開いている間にもう一度失敗させて、開いたダイアログの数を返す
+        static int ErrorBoxes(object source)
+        {
+            var boxes = 0;
+            Env.WhenShown<Form>(first =>
+            {
+                boxes++;
+                using (Env.WhenShown<Form>(second => { boxes++; second.Close(); }, f => IsErrorBox(f) && f != first))
+                {
+                    Env.Refetch(source);
+                }
+                first.Close();
+            }, IsErrorBox);
+            Env.Refetch(source);
+            return boxes;
+        }
 
         [Theory]
         [InlineData("standardToolStripMenuItem")]
@@ -50,6 +72,50 @@ namespace Livetube_Notifier_for_Windows.Tests
                 Assert.Equal(new[] { "雑談 まったり|配信者A", "music live|bob" }, Env.Rows(form));
                 Assert.Equal("?", Label(form, "AllLive"));
                 Assert.Equal("http://livetube.cc/bob/music live", form.LivetubeObj.RssData[1].Url);
+            }
+        }
+
+        [Fact]
+        public void StreamWithoutListenerCountIsCountedAsNoneAndTheListGoesOn()
+        {
+            string message = null;
+            Env.WhenShown<Form>(box => { message = box.Text; box.Close(); }, IsErrorBox);
+            using (var form = Env.NewForm(Bob, "carol\tno count\t\t5\t1\t", Alice))
+            {
+                // 起動時はメッセージを出し、一覧はそこまでで書き終える
+                Assert.Equal("例外発生", message);
+                Assert.Equal(new[] { "music live|bob|9|3|21|音楽" }, Env.Rows(form));
+                Assert.Equal("3", Label(form, "AllLive"));
+                Assert.True((DateTime.Now - DateTime.Parse(Label(form, "GetTime"))).TotalSeconds < 5);
+
+                foreach (Action refresh in new Action[] { () => Env.Call(form, "timer_Tick", EventArgs.Empty), () => Env.Click(form, "手動更新ToolStripMenuItem") })
+                {
+                    form.MainGrid.Items.Clear();
+                    refresh();
+                    Assert.Equal(3, form.MainGrid.Items.Count);
+                    Assert.Equal("15", Label(form, "AllListener"));
+                }
+            }
+        }
+
+        [Fact]
+        public void FeedErrorShowsOneBoxAtATimeInEachModeAndTheProgramGoesOn()
+        {
+            using (var form = Env.NewForm(Alice))
+            {
+                // かんしじょRSS: エラーを返すサーバー
+                Env.Click(form, "通常2ToolStripMenuItem");
+                typeof(GetDataFromMirror).GetField("RssPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form.MirrorObj, "http://www.jalsalin.info/none");
+                Assert.Equal(1, ErrorBoxes(form.MirrorObj));
+                // LivetubeRSS: 名前の引けないサーバー
+                form.LivetubeObj.SetServer = "nowhere.invalid";
+                foreach (var mode in Modes)
+                {
+                    Env.Click(form, mode);
+                    Assert.Equal(1, ErrorBoxes(form.LivetubeObj));
+                }
+                Env.Click(form, "手動更新ToolStripMenuItem");
+                Assert.Equal(new[] { "雑談 まったり|配信者A|40|12|105|雑談 ゲーム" }, Env.Rows(form));
             }
         }
 

@@ -103,18 +103,19 @@ namespace Livetube_Notifier_for_Windows.Tests
         public static string[] Rows(MainForm form) =>
             form.MainGrid.Items.Cast<ListViewItem>().Select(item => string.Join("|", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
 
-        // 次に開くダイアログ T に act を行う (ShowDialog の中でも回る WinForms のタイマーから)
-        public static void WhenShown<T>(Action<T> act) where T : Form
+        // 次に開くダイアログ T (which があればそれに合うもの) に act を行う (ShowDialog の中でも回る WinForms のタイマーから)。Dispose で待つのをやめる
+        public static IDisposable WhenShown<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
                 if (dialog == null) return;
                 timer.Dispose();
                 act(dialog);
             };
             timer.Start();
+            return timer;
         }
     }
 }

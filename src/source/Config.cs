@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Xml.Serialization;
 
 namespace Livetube_Notifier_for_Windows.Source
 {
@@ -47,6 +48,8 @@ namespace Livetube_Notifier_for_Windows.Source
             StreamReader sw = new StreamReader(this.listpath);
             String list = sw.ReadToEnd();
             sw.Close();
+            //読み込んだ設定を保持する (無い項目は既定値のまま)
+            this.data = (Data)new XmlSerializer(typeof(Data), new XmlRootAttribute("Configs")).Deserialize(new StringReader(list));
         }
 
         ~ConfigManager()

@@ -85,7 +85,7 @@ namespace Livetube_Notifier_for_Windows.Source.Api
                 catch (Exception ex)
                 {
                     this.ex = ex;
-                    MessageBox.Show(ex.ToString(), "例外発生");
+                    GetDataFromMirror.ShowException(ex);
                     return;
                 }
                 // 開いていたリソースを開放
@@ -99,45 +99,56 @@ namespace Livetube_Notifier_for_Windows.Source.Api
             {
                 HttpWebRequest http = (HttpWebRequest)WebRequest.Create(RssPath);
                 sw.Start();
-                HttpWebResponse httpResponse = (HttpWebResponse)http.GetResponse();
-                StreamReader sr = new StreamReader(httpResponse.GetResponseStream(), Encoding.UTF8);
+                StreamReader sr = null;
                 try
                 {
+                    HttpWebResponse httpResponse = (HttpWebResponse)http.GetResponse();
+                    sr = new StreamReader(httpResponse.GetResponseStream(), Encoding.UTF8);
                     Rss = sr.ReadToEnd();
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.ToString(), "例外発生");
+                    GetDataFromMirror.ShowException(ex);
                     this.ex = ex;
                     return;
                 }
                 finally
                 {
                     sw.Stop();
-                    sr.Close();
+                    if (sr != null) sr.Close();
                 }
             }
             else if (this.mode == 3)
             {
                 string requestText = "GET " + RssFile + " HTTP/1.1\r\nHost: " + hostname + "\r\nConnection: Close\r\n\r\n";
                 byte[] sendBytes = Encoding.UTF8.GetBytes(requestText);
-                IPAddress ipAddress = Dns.Resolve(hostname).AddressList[0];
-                Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                sw.Start();
-                socket.Connect(new IPEndPoint(ipAddress, 80));
-                socket.Send(sendBytes, sendBytes.Length, SocketFlags.None);
-                byte[] buf = new byte[1024];
-                MemoryStream ms = new MemoryStream();
-                int bytesRead;
-                while ((bytesRead = socket.Receive(buf, buf.Length, SocketFlags.None)) > 0)
+                try
                 {
-                    ms.Write(buf, 0, bytesRead);
+                    IPAddress ipAddress = Dns.Resolve(hostname).AddressList[0];
+                    Socket socket = new Socket(ipAddress.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+                    sw.Start();
+                    socket.Connect(new IPEndPoint(ipAddress, 80));
+                    socket.Send(sendBytes, sendBytes.Length, SocketFlags.None);
+                    byte[] buf = new byte[1024];
+                    MemoryStream ms = new MemoryStream();
+                    int bytesRead;
+                    while ((bytesRead = socket.Receive(buf, buf.Length, SocketFlags.None)) > 0)
+                    {
+                        ms.Write(buf, 0, bytesRead);
+                    }
+                    this.Rss = Encoding.UTF8.GetString(ms.GetBuffer(), 0, (int)ms.Length);
+                    ms.Close();
+                    socket.Shutdown(SocketShutdown.Both);
+                    socket.Close();
+                    sw.Stop();
                 }
-                this.Rss = Encoding.UTF8.GetString(ms.GetBuffer(), 0, (int)ms.Length);
-                ms.Close();
-                socket.Shutdown(SocketShutdown.Both);
-                socket.Close();
-                sw.Stop();
+                // 例外が発生した時
+                catch (Exception ex)
+                {
+                    this.ex = ex;
+                    GetDataFromMirror.ShowException(ex);
+                    return;
+                }
             }
             else if (this.mode == 4)
             {

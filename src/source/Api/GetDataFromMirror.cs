@@ -37,6 +37,20 @@ namespace Livetube_Notifier_for_Windows.Source.Api
             set { this.mode = value; }
         }
 
+        // 例外ダイアログを表示中か (0/1)
+        private static int showing = 0;
+
+        // 例外をダイアログで表示します。表示中のダイアログがあれば重ねて出しません。
+        public static void ShowException(Exception ex)
+        {
+            if (System.Threading.Interlocked.Exchange(ref showing, 1) == 1)
+            {
+                return;
+            }
+            MessageBox.Show(ex.ToString(), "例外発生");
+            showing = 0;
+        }
+
         public GetDataFromMirror(int interval)
         {
             System.Threading.TimerCallback callback = new System.Threading.TimerCallback(this.ParseRSS);
@@ -66,7 +80,7 @@ namespace Livetube_Notifier_for_Windows.Source.Api
                 catch (Exception ex)
                 {
                     this.ex = ex;
-                    MessageBox.Show(ex.ToString(), "例外発生");
+                    ShowException(ex);
                     return;
                 }
                 // 開いていたリソースを開放
@@ -80,24 +94,25 @@ namespace Livetube_Notifier_for_Windows.Source.Api
             {
                 HttpWebRequest http = (HttpWebRequest)WebRequest.Create(RssPath);
                 sw.Start();
-                HttpWebResponse httpResponse = (HttpWebResponse)http.GetResponse();
-                Encoding enc = Encoding.GetEncoding("utf-8");
-                Stream stream = httpResponse.GetResponseStream();
-                StreamReader sr = new StreamReader(stream, enc);
+                StreamReader sr = null;
                 try
                 {
+                    HttpWebResponse httpResponse = (HttpWebResponse)http.GetResponse();
+                    Encoding enc = Encoding.GetEncoding("utf-8");
+                    Stream stream = httpResponse.GetResponseStream();
+                    sr = new StreamReader(stream, enc);
                     Rss = sr.ReadToEnd();
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.ToString(), "例外発生");
+                    ShowException(ex);
                     this.ex = ex;
                     return;
                 }
                 finally
                 {
                     sw.Stop();
-                    sr.Close();
+                    if (sr != null) sr.Close();
                 }
             }
             else if (this.mode == 3)
@@ -107,34 +122,44 @@ namespace Livetube_Notifier_for_Windows.Source.Api
                 string requestText = "GET " + path + " HTTP/1.1\r\nHost: " + hostname + "\r\nConnection: Close\r\n\r\n";
                 Encoding encoding = Encoding.GetEncoding("utf-8");
                 byte[] sendBytes = encoding.GetBytes(requestText);
-                IPAddress ipAddress = Dns.Resolve(hostname).AddressList[0];
-                IPEndPoint ep = new IPEndPoint(ipAddress, 80);
-                Socket socket = new Socket(
-                   AddressFamily.InterNetwork,
-                   SocketType.Stream,
-                   ProtocolType.Tcp
-                );
-                sw.Start();
-                socket.Connect(ep);
-                socket.Send(sendBytes, sendBytes.Length, SocketFlags.None);
-                byte[] buf = new byte[1024];
-                MemoryStream ms = new MemoryStream();
-
-                while (true)
+                try
                 {
-                    int bytesRead = socket.Receive(buf, buf.Length, SocketFlags.None);
-                    if (bytesRead == 0)
+                    IPAddress ipAddress = Dns.Resolve(hostname).AddressList[0];
+                    IPEndPoint ep = new IPEndPoint(ipAddress, 80);
+                    Socket socket = new Socket(
+                       ipAddress.AddressFamily,
+                       SocketType.Stream,
+                       ProtocolType.Tcp
+                    );
+                    sw.Start();
+                    socket.Connect(ep);
+                    socket.Send(sendBytes, sendBytes.Length, SocketFlags.None);
+                    byte[] buf = new byte[1024];
+                    MemoryStream ms = new MemoryStream();
+
+                    while (true)
                     {
-                        break;
+                        int bytesRead = socket.Receive(buf, buf.Length, SocketFlags.None);
+                        if (bytesRead == 0)
+                        {
+                            break;
+                        }
+                        ms.Write(buf, 0, bytesRead);
                     }
-                    ms.Write(buf, 0, bytesRead);
+                    string responseText = encoding.GetString(ms.GetBuffer(), 0, (int)ms.Length);
+                    ms.Close();
+                    socket.Shutdown(SocketShutdown.Both);
+                    socket.Close();
+                    sw.Stop();
+                    this.Rss = responseText;
                 }
-                string responseText = encoding.GetString(ms.GetBuffer(), 0, (int)ms.Length);
-                ms.Close();
-                socket.Shutdown(SocketShutdown.Both);
-                socket.Close();
-                sw.Stop();
-                this.Rss = responseText;
+                // 例外が発生した時
+                catch (Exception ex)
+                {
+                    this.ex = ex;
+                    ShowException(ex);
+                    return;
+                }
             }
             else if (this.mode == 4)
             {
