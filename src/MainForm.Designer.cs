@@ -32,7 +32,7 @@ namespace Livetube_Notifier_for_Windows
             削除ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
             検索ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            通知多少一覧ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            通知対象一覧ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             AuthorListBox = new System.Windows.Forms.ToolStripComboBox();
             toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             手動更新ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -58,7 +58,7 @@ namespace Livetube_Notifier_for_Windows
             取得間隔ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
             toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-            最新版の児童取得ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            最新版の自動取得ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             データ取得モードToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             standardToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             通常2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -166,7 +166,7 @@ namespace Livetube_Notifier_for_Windows
             削除ToolStripMenuItem,
             toolStripSeparator8,
             検索ToolStripMenuItem,
-            通知多少一覧ToolStripMenuItem,
+            通知対象一覧ToolStripMenuItem,
             toolStripSeparator1,
             手動更新ToolStripMenuItem});
             編集EToolStripMenuItem.Name = "編集EToolStripMenuItem";
@@ -216,13 +216,13 @@ namespace Livetube_Notifier_for_Windows
             検索ToolStripMenuItem.Size = new System.Drawing.Size(243, 22);
             検索ToolStripMenuItem.Text = "検索";
             // 
-            // 通知多少一覧ToolStripMenuItem
+            // 通知対象一覧ToolStripMenuItem
             // 
-            通知多少一覧ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            通知対象一覧ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             AuthorListBox});
-            通知多少一覧ToolStripMenuItem.Name = "通知多少一覧ToolStripMenuItem";
-            通知多少一覧ToolStripMenuItem.Size = new System.Drawing.Size(243, 22);
-            通知多少一覧ToolStripMenuItem.Text = "通知対象一覧";
+            通知対象一覧ToolStripMenuItem.Name = "通知対象一覧ToolStripMenuItem";
+            通知対象一覧ToolStripMenuItem.Size = new System.Drawing.Size(243, 22);
+            通知対象一覧ToolStripMenuItem.Text = "通知対象一覧";
             // 
             // AuthorListBox
             // 
@@ -274,7 +274,7 @@ namespace Livetube_Notifier_for_Windows
             データ取得先ToolStripMenuItem,
             取得間隔ToolStripMenuItem,
             toolStripSeparator5,
-            最新版の児童取得ToolStripMenuItem,
+            最新版の自動取得ToolStripMenuItem,
             データ取得モードToolStripMenuItem});
             設定ToolStripMenuItem1.Name = "設定ToolStripMenuItem1";
             設定ToolStripMenuItem1.Size = new System.Drawing.Size(44, 22);
@@ -439,15 +439,15 @@ namespace Livetube_Notifier_for_Windows
             toolStripSeparator5.Name = "toolStripSeparator5";
             toolStripSeparator5.Size = new System.Drawing.Size(169, 6);
             // 
-            // 最新版の児童取得ToolStripMenuItem
+            // 最新版の自動取得ToolStripMenuItem
             // 
-            最新版の児童取得ToolStripMenuItem.Checked = true;
-            最新版の児童取得ToolStripMenuItem.CheckOnClick = true;
-            最新版の児童取得ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            最新版の児童取得ToolStripMenuItem.Enabled = false;
-            最新版の児童取得ToolStripMenuItem.Name = "最新版の児童取得ToolStripMenuItem";
-            最新版の児童取得ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
-            最新版の児童取得ToolStripMenuItem.Text = "最新版の自動取得";
+            最新版の自動取得ToolStripMenuItem.Checked = true;
+            最新版の自動取得ToolStripMenuItem.CheckOnClick = true;
+            最新版の自動取得ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            最新版の自動取得ToolStripMenuItem.Enabled = false;
+            最新版の自動取得ToolStripMenuItem.Name = "最新版の自動取得ToolStripMenuItem";
+            最新版の自動取得ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            最新版の自動取得ToolStripMenuItem.Text = "最新版の自動取得";
             // 
             // データ取得モードToolStripMenuItem
             // 
@@ -728,7 +728,7 @@ namespace Livetube_Notifier_for_Windows
         private ToolStripMenuItem 設定ToolStripMenuItem1;
         private ToolStripMenuItem 取得間隔ToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator5;
-        private ToolStripMenuItem 最新版の児童取得ToolStripMenuItem;
+        private ToolStripMenuItem 最新版の自動取得ToolStripMenuItem;
         private ToolStripMenuItem ヘルプToolStripMenuItem;
         private ToolStripMenuItem オンラインヘルプToolStripMenuItem;
         private ToolStripMenuItem バージョン情報ToolStripMenuItem;
@@ -736,7 +736,7 @@ namespace Livetube_Notifier_for_Windows
         private ToolStripMenuItem アップデートの確認ToolStripMenuItem;
         private ToolStripMenuItem データ取得先ToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator8;
-        private ToolStripMenuItem 通知多少一覧ToolStripMenuItem;
+        private ToolStripMenuItem 通知対象一覧ToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripMenuItem 手動更新ToolStripMenuItem;
         private StatusStrip statusStrip1;
