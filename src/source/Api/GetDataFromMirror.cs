@@ -71,7 +71,7 @@ namespace Livetube_Notifier_for_Windows.Source.Api
                     sw.Start();
                     // ダウンロードを行ってXMLに変換
                     st = wc.OpenRead(RssPath);
-                    sr = new StreamReader(st, Encoding.GetEncoding(65001));
+                    sr = new StreamReader(st, Encoding.UTF8);
                     // ダウンロードしたXMLデータを文字列に変換
                     Rss = sr.ReadToEnd();
                     st.Close();
@@ -183,11 +183,11 @@ namespace Livetube_Notifier_for_Windows.Source.Api
                 count++;
             }
 
-            var rgxtitle1 = new Regex("<description>\\(([0-9]*?):([0-9]*?)視,([0-9]*?)コ\\) (.*?)</description>",
+            var rgxdescription = new Regex("<description>\\(([0-9]*?):([0-9]*?)視,([0-9]*?)コ\\) (.*?)</description>",
                  RegexOptions.Singleline | RegexOptions.IgnoreCase);
-            var collectiontitle1 = rgxtitle1.Matches(this.Rss);
+            var collectiondescription = rgxdescription.Matches(this.Rss);
             this.count = 0;
-            foreach (Match match in collectiontitle1)
+            foreach (Match match in collectiondescription)
             {
                 if (count >= this.RssData.Length)
                 {
@@ -216,7 +216,7 @@ namespace Livetube_Notifier_for_Windows.Source.Api
             {
                 // ダウンロードを行ってXMLに変換
                 st = wc.OpenRead(RssPath);
-                sr = new StreamReader(st, Encoding.GetEncoding(65001));
+                sr = new StreamReader(st, Encoding.UTF8);
                 // ダウンロードしたXMLデータを文字列に変換
                 Rss = sr.ReadToEnd();
                 st.Close();
