@@ -18,14 +18,14 @@ namespace Livetube_Notifier_for_Windows.Source
             public int Mode = 0;
         }
 
-        private String listpath = Environment.CurrentDirectory + "\\config.xml";
+        private String configpath = Environment.CurrentDirectory + "\\config.xml";
         private Data data = new Data();
 
         public ConfigManager()
         {
-            if (!File.Exists(this.listpath))
+            if (!File.Exists(this.configpath))
             {
-                FileStream fs = File.Create(this.listpath);
+                FileStream fs = File.Create(this.configpath);
                 fs.Close();
                 string textdata =
 @"<?xml version=""1.0"" ?>
@@ -39,23 +39,23 @@ namespace Livetube_Notifier_for_Windows.Source
 	<Mode>0</Mode>
 </Configs>";
 
-                StreamWriter sw4 = new StreamWriter(listpath, false);
-                sw4.Write(textdata);
-                sw4.Close();
+                StreamWriter sw = new StreamWriter(configpath, false);
+                sw.Write(textdata);
+                sw.Close();
             }
 
 
-            StreamReader sw = new StreamReader(this.listpath);
-            String list = sw.ReadToEnd();
-            sw.Close();
+            StreamReader sr = new StreamReader(this.configpath);
+            String configtext = sr.ReadToEnd();
+            sr.Close();
             //読み込んだ設定を保持する (無い項目は既定値のまま)
-            this.data = (Data)new XmlSerializer(typeof(Data), new XmlRootAttribute("Configs")).Deserialize(new StringReader(list));
+            this.data = (Data)new XmlSerializer(typeof(Data), new XmlRootAttribute("Configs")).Deserialize(new StringReader(configtext));
         }
 
         ~ConfigManager()
         {
-            if (!File.Exists(this.listpath)) { return; }
-            StreamWriter sw5 = new StreamWriter(this.listpath, false);
+            if (!File.Exists(this.configpath)) { return; }
+            StreamWriter sw = new StreamWriter(this.configpath, false);
             String textdata = @"<?xml version=""1.0"" ?>
 <Configs>
 	<Inform>" + this.data.Inform + @"</Inform>
@@ -67,8 +67,8 @@ namespace Livetube_Notifier_for_Windows.Source
 	<Mode>" + this.data.Mode + @"</Mode>
 </Configs>";
 
-            sw5.Write(textdata);
-            sw5.Close();
+            sw.Write(textdata);
+            sw.Close();
         }
     }
 }
