@@ -29,7 +29,7 @@ namespace Livetube_Notifier_for_Windows
             MainGrid.ListViewItemSorter = _columnSorter;
             //コンポーネント読み込みと同時にタイマーインスタンスを生成する。
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Tick += (timer_Tick);
+            timer.Tick += timer_Tick;
             timer.Interval = 30000;
             timer.Enabled = true;
             //リストビューにデータ格納
@@ -411,7 +411,7 @@ namespace Livetube_Notifier_for_Windows
                             soundlist.IndexOf(LivetubeObj.RssData[i].Author) != -1) break;
                         alarmnum++;//通知数をプラス
                         alarm += LivetubeObj.RssData[i].Author + "さん ";
-                        if (サウンド再生ToolStripMenuItem.Checked == true && サウンド再生ToolStripMenuItem.Checked == true)
+                        if (サウンド再生ToolStripMenuItem.Checked)
                         {
                             //再生オフまで反応して鳴る効果音
                             sound.Play();
@@ -519,9 +519,8 @@ namespace Livetube_Notifier_for_Windows
             {
                 if (MainGrid.Items[i].Selected)
                 {
-                    var str = MainGrid.Items[i].Text;
                     System.Diagnostics.Process.Start("http://livetube.cc/" + MainGrid.Items[i].SubItems[1].Text + "/" +
-                                                       (str = str.Replace(' ', '+')));
+                                                       MainGrid.Items[i].Text.Replace(' ', '+'));
                 }
             }
         }
